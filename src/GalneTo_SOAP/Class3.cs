@@ -1,0 +1,9 @@
+namespace lemnisk
+{
+    public class postResponse
+    {
+        public string message { get; set; }
+        public string id { get; set; }
+    }
+
+}
