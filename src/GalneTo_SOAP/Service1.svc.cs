@@ -15,7 +15,7 @@ namespace lemnisk
             Hashtable ht = new Hashtable();
             DAL obj = new DAL();
 
-            string url = "https://crux.lemnisk.co/v2/data";
+            string url = System.Configuration.ConfigurationManager.AppSettings["LemniskUrl"] ?? "https://crux.lemnisk.co/v2/data";
 
             APIRequest api = new APIRequest();
 
