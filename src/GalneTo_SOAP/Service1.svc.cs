@@ -11,7 +11,6 @@ namespace lemnisk
         public string lemniskreq(postRequest Req)
         {
             string response = string.Empty;
-            string res = string.Empty;
             Hashtable ht = new Hashtable();
             DAL obj = new DAL();
 
@@ -35,19 +34,19 @@ namespace lemnisk
                 int id = obj.execute_sprc_with_return("sp_TPA_InsertServiceLog", ht);
 
                 ht.Clear();
-                ht.Add("@RequestUri", url.ToString());
+                ht.Add("@RequestUri", url);
                 ht.Add("@RequestMessage", PostJsonData);
                 int APIid = obj.execute_sprc_with_return("sp_TPA_InsertServiceLog", ht);
 
                 //Update Response
                 ht.Clear();
                 ht.Add("@Id", id);
-                ht.Add("@ResMessage", response.ToString());
+                ht.Add("@ResMessage", response);
                 obj.execute_sprc("SP_UpdateLogs", ht);
 
                 ht.Clear();
                 ht.Add("@Id", APIid);
-                ht.Add("@ResMessage", response.ToString());
+                ht.Add("@ResMessage", response);
                 obj.execute_sprc("SP_UpdateLogs", ht);
 
             }
